@@ -165,7 +165,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// </summary>
         public const ThermistorType DEFAULT_BATT_THERMISTOR_TYPE = ThermistorType.T1;
         public const ThermistorType DEFAULT_THERMISTOR_TYPE = ThermistorType.None;
-        public const Settings.StartStopStatus DEFAULT_OP_STATUS = Settings.StartStopStatus.Stop;
+        public const Settings.StartStopStatus DEFAULT_OP_STATUS = Settings.StartStopStatus.STOP;
         /// <summary>
         /// The default is the middle pulley option, _24_24, which has integer value 1.
         /// </summary>
@@ -419,6 +419,21 @@ namespace RaltaLia.GarmeTec.PrivoTia
             [Settings.TranslationAttribute("RaltaLia.GarmeTec.PrivoTia.Resources.Translation.Strings", "MLTypeUserDefined")]
             UserDefined
         };
+
+        /// <summary>
+        /// The packs a module reports, in the order of the bits that Module8960Packages sets.
+        /// </summary>
+        public enum FunctionType
+        {
+            None = -1,
+            BasePack,
+            Turbines,
+            FastLeadAcid,
+            Nimh,
+            Discharger,
+            SolarPanel,
+            SDK
+        }
 
         /// <summary>
         /// NoChange is a third value next to Stop and Start, so a command can leave the power state

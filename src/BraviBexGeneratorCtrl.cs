@@ -1,5 +1,4 @@
 using RaltaLia.Settings;
-using RaltaLia.GarmeTec.PrivoTia.Resources.Translation;
 
 namespace RaltaLia.GarmeTec.PrivoTia
 {

@@ -729,6 +729,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             StatCom           = 11,
             Synchroscope      = 12,
             DFIG              = 13,
+            NoneFeat          = -1,
             /// <summary>
             /// 0x3FFF has bits 0 to 13 set, one for each value from DAI (0) to DFIG (13). A feature
             /// added at 14 would not be covered unless this mask is widened.

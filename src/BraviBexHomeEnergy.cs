@@ -1,4 +1,3 @@
-using RaltaLia.GarmeTec.PrivoTia.Resources.Translation;
 using RaltaLia.Settings;
 
 namespace RaltaLia.GarmeTec.PrivoTia

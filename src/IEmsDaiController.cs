@@ -4,7 +4,7 @@ using RaltaLia.Acq;
 using RaltaLia;
 using RaltaLia.Settings;
 using RaltaLia.Instruments;
-using RaltaLia.GarmeTec.PrivoTia.BraviBexHvdc;
+using static RaltaLia.GarmeTec.PrivoTia.BraviBexScope;
 
 
 namespace RaltaLia.GarmeTec.PrivoTia

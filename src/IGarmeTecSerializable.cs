@@ -1,5 +1,4 @@
 using RaltaLia.Instruments;
-using RaltaLia.GarmeTec.PrivoTia.BraviBexHvdc;
 
 namespace RaltaLia.GarmeTec.PrivoTia
 {

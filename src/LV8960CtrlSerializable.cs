@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using RaltaLia.OOP;
 using RaltaLia.Instruments;
 using RaltaLia.Settings;
 

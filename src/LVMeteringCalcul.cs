@@ -44,7 +44,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		{
 			// Every window other than EXTENDED takes the normal path, including a value outside
 			// the enumeration.
-			if(samplingWindow != (int)BraviBexGlobal.SamplingWindow.EXTENDED_SAMPLING_WINDOW)
+			if(samplingWindow != (int)BraviBexGlobal.SamplingWindow.WindowExtended)
 			{
 				return CalculEINormal(mode, data);
 			}
@@ -126,15 +126,15 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			// returns NaN.
 			switch(mode)
 			{
-				case BraviBexGlobal.PNZ.PN:
+				case (int)BraviBexGlobal.PNZMode.P:
 
 					PZ = Math.Sqrt(PA/len)/3;
 					return	PZ;    
-				case BraviBexGlobal.PNZ.RACINE3:
+				case (int)BraviBexGlobal.PNZMode.N:
 
 					PZ = Math.Sqrt(PB/len)/3;
 					return	PZ;    
-				case BraviBexGlobal.PNZ.Z:
+				case (int)BraviBexGlobal.PNZMode.Z:
 
 					PZ = Math.Sqrt(PC/len)/3;
 					return PZ;    
@@ -261,19 +261,19 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			switch(units)
 			{
 
-				case BraviBexGlobal.UnitsMeter.WATT:
+				case (int)BraviBexGlobal.UnitsEnum.SI_PM_HP:
 
 					pm = pm/745.7;
 
 					break;
 
-				case BraviBexGlobal.UnitsMeter.KGCM:
+				case (int)BraviBexGlobal.UnitsEnum.IMPERIAL_PM_W:
 
 					pm = pm/8.85074384;
 
 					break;
 					
-				case BraviBexGlobal.UnitsMeter.POZPI:
+				case (int)BraviBexGlobal.UnitsEnum.IMPERIAL:
 
 					pm = pm/6599.9996814880005;
 
@@ -288,7 +288,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 		public double		CalculRXZ(int model, int mode, float[] dataE, float[] dataI)
 		{
-			if (samplingWindow != (int)BraviBexGlobal.SamplingWindow.EXTENDED_SAMPLING_WINDOW)
+			if (samplingWindow != (int)BraviBexGlobal.SamplingWindow.WindowExtended)
 			{
 				return CalculRXZNormal(model, mode, dataE, dataI);
 			}
@@ -308,8 +308,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double	eRms = 0;
 			double	iRms = 0;
 
-			eRms = CalculEI(BraviBexGlobal.EnergeticIntrument.OFFSET, dataE);
-			iRms = CalculEI(BraviBexGlobal.EnergeticIntrument.OFFSET, dataI);
+			eRms = CalculEI((int)BraviBexGlobal.EIMode.DC, dataE);
+			iRms = CalculEI((int)BraviBexGlobal.EIMode.DC, dataI);
 
 			if(iRms == 0)
 			{
@@ -336,12 +336,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double		FD, fdHarm1E = 0, fdHarm1I = 0;
 			switch(mode)
 			{
-				case BraviBexGlobal.FacteurPuissance.TRIGO3:
-					puissanceReactive = CalculPQS(BraviBexGlobal.PARAM_PQS.PQ, dataE,
+				case (int)BraviBexGlobal.PFMode.True:
+					puissanceReactive = CalculPQS((int)BraviBexGlobal.PQSMode.Q, dataE,
 						dataI);
-					puissanceActive = CalculPQS(BraviBexGlobal.PARAM_PQS.PP, dataE,
+					puissanceActive = CalculPQS((int)BraviBexGlobal.PQSMode.P, dataE,
 						dataI);
-					puissance = CalculPQS(BraviBexGlobal.PARAM_PQS.PS, dataE, dataI);
+					puissance = CalculPQS((int)BraviBexGlobal.PQSMode.S, dataE, dataI);
 					if(puissance == 0)
 					{
 						return 0;
@@ -351,7 +351,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					{
 						return Math.Abs(puissanceActive/puissance);
 					}
-				case BraviBexGlobal.FacteurPuissance.FD_COS:
+				case (int)BraviBexGlobal.PFMode.Disp:
 					// CalculACHarm throws unless the window is POLYTECH or MEDIUM, so FD_COS and
 					// POLYTECH fail under any other window.
 					CalculACHarm(2, dataE, ref fdHarm1E);
@@ -359,9 +359,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					
 					return Math.Abs(Math.Cos(fdHarm1E-fdHarm1I));
 
-				case BraviBexGlobal.FacteurPuissance.POLYTECH:
-					FD = CalculPQSNormal(BraviBexGlobal.PARAM_PQS.PS, dataE, dataI);
-					puissance = CalculPQSExtended(BraviBexGlobal.PARAM_PQS.PS, dataE, dataI);
+				case (int)BraviBexGlobal.PFMode.Dist:
+					FD = CalculPQSNormal((int)BraviBexGlobal.PQSMode.S, dataE, dataI);
+					puissance = CalculPQSExtended((int)BraviBexGlobal.PQSMode.S, dataE, dataI);
 					if(puissance == 0)
 					{
 						return 0;
@@ -386,12 +386,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double		FD, fdHarm1E = 0, fdHarm1I = 0;
 			switch(mode)
 			{
-				case BraviBexGlobal.FacteurPuissance.TRIGO3:
-					puissanceReactive = CalculPQS3P(BraviBexGlobal.PARAM_PQS.PQ, dataE,
+				case (int)BraviBexGlobal.PFMode.True:
+					puissanceReactive = CalculPQS3P((int)BraviBexGlobal.PQSMode.Q, dataE,
 								dataI);
-					puissanceActive = CalculPQS3P(BraviBexGlobal.PARAM_PQS.PP, dataE,
+					puissanceActive = CalculPQS3P((int)BraviBexGlobal.PQSMode.P, dataE,
 								dataI);
-					puissance = CalculPQS3P(BraviBexGlobal.PARAM_PQS.PS, dataE, dataI);
+					puissance = CalculPQS3P((int)BraviBexGlobal.PQSMode.S, dataE, dataI);
 					if(puissance == 0)
 					{
 						return 0;
@@ -401,14 +401,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					{
 						return Math.Abs(puissanceActive/puissance);
 					}
-				case BraviBexGlobal.FacteurPuissance.FD_COS:
+				case (int)BraviBexGlobal.PFMode.Disp:
 					CalculACHarm(2, dataE, ref fdHarm1E);
 					CalculACHarm(2, dataI, ref fdHarm1I);
 					return Math.Abs(Math.Cos(fdHarm1E-fdHarm1I+Math.PI/6.0));
 
-				case BraviBexGlobal.FacteurPuissance.POLYTECH:
-					FD = CalculPQSNormal(BraviBexGlobal.PARAM_PQS.PS, dataE, dataI);
-					puissance = CalculPQSExtended(BraviBexGlobal.PARAM_PQS.PS, dataE, dataI);
+				case (int)BraviBexGlobal.PFMode.Dist:
+					FD = CalculPQSNormal((int)BraviBexGlobal.PQSMode.S, dataE, dataI);
+					puissance = CalculPQSExtended((int)BraviBexGlobal.PQSMode.S, dataE, dataI);
 					if(puissance == 0)
 					{
 						return 0;
@@ -440,10 +440,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			LVInstrumentsCalcul		IC_N = new LVInstrumentsCalcul(dataN);
 			switch(mode)
 			{
-				case BraviBexGlobal.MeaningTorque.TQ_NOPW:
+				case (int)BraviBexGlobal.PmMode.NC:
 					SetParameters(ref IC_TQ, dataT);
 					return	IC_TQ.CalculDC();
-				case BraviBexGlobal.MeaningTorque.TQ_PW:
+				case (int)BraviBexGlobal.PmMode.C:
 					SetParameters(ref IC_N, dataN);
 					speed = IC_N.CalculDC();
 					if(speed >=0)
@@ -465,8 +465,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						offsetTq = (float)(7.900119e-12*Math.Pow(speed, 3) -
 							5.289178e-8*Math.Pow(speed, 2) + 1.514661e-4*speed +
 							1.855867e-1);
-						if(units == BraviBexGlobal.UnitsMeter.KGCM ||
-							units == BraviBexGlobal.UnitsMeter.POZPI)
+						if(units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL_PM_W ||
+							units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL)
 						{
 							// KGCM and POZPI share this factor; other units keep the unscaled
 							// offset.
@@ -485,7 +485,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		public double CalculPhase(float[] data1, float[] data2)
 
 		{
-			if(samplingWindow != (int)BraviBexGlobal.SamplingWindow.EXTENDED_SAMPLING_WINDOW)
+			if(samplingWindow != (int)BraviBexGlobal.SamplingWindow.WindowExtended)
 			{
 				return	CalculPhaseNormal(data1, data2);
 			}
@@ -595,13 +595,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		{
 			switch(samplingWindow)
 			{
-				case (int)BraviBexGlobal.SamplingWindow.POLYTECH_SAMPLING_WINDOW:
+				case (int)BraviBexGlobal.SamplingWindow.Normal2Cycles:
 					IC.StartIndex = 0;
 					IC.LastIndex = data.Length;
 					IC.NbPeriods = 2;
 					break;
 
-				case (int)BraviBexGlobal.SamplingWindow.MEDIUM_SAMPLING_WINDOW:
+				case (int)BraviBexGlobal.SamplingWindow.Normal8Cycles:
 					IC.StartIndex = 0;
 					IC.LastIndex = data.Length;
 					IC.NbPeriods = 8;
@@ -648,11 +648,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 			LVInstrumentsCalcul.CalculFFT(ref fft, (uint)data.Length, 1);
 			
-			if(samplingWindow == (int)BraviBexGlobal.SamplingWindow.POLYTECH_SAMPLING_WINDOW)
+			if(samplingWindow == (int)BraviBexGlobal.SamplingWindow.Normal2Cycles)
 			{
 				factor = 1;
 			}
-			else if(samplingWindow == (int)BraviBexGlobal.SamplingWindow.MEDIUM_SAMPLING_WINDOW)
+			else if(samplingWindow == (int)BraviBexGlobal.SamplingWindow.Normal8Cycles)
 			{
 				factor = 4;
 			}
@@ -701,38 +701,38 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 			switch(mode)
 			{
-				case BraviBexGlobal.EnergeticIntrument.RMS_TODT:
+				case (int)BraviBexGlobal.EIMode.AC:
 
 					return IC.CalculRMSTotal();
 
 
-				case BraviBexGlobal.EnergeticIntrument.OFFSET:
+				case (int)BraviBexGlobal.EIMode.DC:
 						
 					return	IC.CalculDC();
 						
 
-				case BraviBexGlobal.EnergeticIntrument.HARM1:
-				case BraviBexGlobal.EnergeticIntrument.HARM2:
-				case BraviBexGlobal.EnergeticIntrument.HARM3:
-				case BraviBexGlobal.EnergeticIntrument.HARM4:
-				case BraviBexGlobal.EnergeticIntrument.HARM5:
-				case BraviBexGlobal.EnergeticIntrument.HARM6:
-				case BraviBexGlobal.EnergeticIntrument.HARM7:
-				case BraviBexGlobal.EnergeticIntrument.HARM8:
-				case BraviBexGlobal.EnergeticIntrument.HARM9:
-				case BraviBexGlobal.EnergeticIntrument.HARM10:
-				case BraviBexGlobal.EnergeticIntrument.HARM11:
-				case BraviBexGlobal.EnergeticIntrument.HARM12:
-				case BraviBexGlobal.EnergeticIntrument.HARM13:
-				case BraviBexGlobal.EnergeticIntrument.HARM14:
-				case BraviBexGlobal.EnergeticIntrument.HARM15:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_1:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_2:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_3:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_4:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_5:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_6:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_7:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_8:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_9:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_10:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_11:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_12:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_13:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_14:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_15:
 					
 					// The mode value itself is passed as harmNo, so these constants must keep the
 					// numbering CalculACHarm expects.
 					return	CalculACHarm(mode, data, ref apdPhase);
 					
 			
-				case BraviBexGlobal.EnergeticIntrument.TDH:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_H:
 
 					rms		= IC.CalculRMS();
 					offsetDc= IC.CalculDC();
@@ -752,7 +752,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						return	Math.Sqrt(value);
 					}
 
-				case BraviBexGlobal.EnergeticIntrument.PC_TDH:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_THD:
 
 					rms		= IC.CalculRMS();
 					offsetDc= IC.CalculDC();
@@ -770,7 +770,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						return 0;
 					}
 				
-				case BraviBexGlobal.EnergeticIntrument.PC_HARM1:
+				case (int)BraviBexGlobal.EIMode.MODE_AC_THD1:
 
 					rms		= IC.CalculRMS();
 					offsetDc= IC.CalculDC();
@@ -787,7 +787,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						return 0;
 					}
 
-				case BraviBexGlobal.EnergeticIntrument.FC:
+				case (int)BraviBexGlobal.EIMode.CF:
 					
 					crestValue = IC.CalculCrete();
 					// Crest factor divides by CalculRMSTotal, while the distortion modes use
@@ -823,13 +823,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			SetParameters(ref IC, data);
 			switch(mode)
 			{
-				case BraviBexGlobal.EnergeticIntrument.RMS_TODT:
+				case (int)BraviBexGlobal.EIMode.AC:
 					return	IC.CalculRMS();
-				case BraviBexGlobal.EnergeticIntrument.OFFSET:
+				case (int)BraviBexGlobal.EIMode.DC:
 						
 					return	IC.CalculDC();
 
-				case BraviBexGlobal.EnergeticIntrument.FC:
+				case (int)BraviBexGlobal.EIMode.CF:
 
 					crestValue = IC.CalculCrete();
 					rms = IC.CalculRMS();
@@ -865,16 +865,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			harm1I = CalculACHarm(2, dataI, ref hPhase2); // Toujours le 1er harmonique
 			switch(mode)
 			{
-				case BraviBexGlobal.PARAM_PQS.PP:
+				case (int)BraviBexGlobal.PQSMode.P:
 				pqs = harm1E * harm1I *
 					Math.Cos(hPhase2-hPhase1);
 				break;
 				
-				case BraviBexGlobal.PARAM_PQS.PQ:
+				case (int)BraviBexGlobal.PQSMode.Q:
 					pqs = harm1E * harm1I *
 						Math.Sin(hPhase2-hPhase1);
 					break;
-				case BraviBexGlobal.PARAM_PQS.PS:
+				case (int)BraviBexGlobal.PQSMode.S:
 					pqs = harm1E * harm1I;
 					  break;
 				default:
@@ -942,7 +942,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			
 			switch(mode)
 			{
-				case BraviBexGlobal.PARAM_PQS.PP:
+				case (int)BraviBexGlobal.PQSMode.P:
 					pPQ = 0;
 
 					for(i=min;i<max;i++)
@@ -955,7 +955,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					return	pPQ;
 					
 
-				case BraviBexGlobal.PARAM_PQS.PQ:
+				case (int)BraviBexGlobal.PQSMode.Q:
 					if(periods > 0)
 					{
 						// A quarter period is split into whole samples and an interpolation
@@ -987,10 +987,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					return	pPQ;
 								   
 
-				case BraviBexGlobal.PARAM_PQS.PS: // Nouvelle manière
+				case (int)BraviBexGlobal.PQSMode.S: // Nouvelle manière
 
-					pRms = CalculEIExtended(BraviBexGlobal.EnergeticIntrument.RMS_TODT, dataE);
-					iRms = CalculEIExtended(BraviBexGlobal.EnergeticIntrument.RMS_TODT, dataI);
+					pRms = CalculEIExtended((int)BraviBexGlobal.EIMode.AC, dataE);
+					iRms = CalculEIExtended((int)BraviBexGlobal.EIMode.AC, dataI);
 					pqs = pRms * iRms;
 
 					return	pqs;
@@ -1018,11 +1018,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double	phaseI = 0;
 			double	denominator = 0;
 
-			if(model == BraviBexGlobal.RxModel.R_MODEL)
+			if(model == (int)BraviBexGlobal.RXZModel.Serial)
 			{
 				switch(mode)
 				{
-					case BraviBexGlobal.RxzCalcMode.R_MODE:
+					case (int)BraviBexGlobal.RXZMode.R:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
@@ -1044,7 +1044,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							return (areaE)/areaI*Math.Cos(phaseI- phaseE);
 						}
 				
-					case BraviBexGlobal.RxzCalcMode.X_MODE:
+					case (int)BraviBexGlobal.RXZMode.X:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
@@ -1064,7 +1064,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						{
 							return areaE/areaI*Math.Sin(phaseI- phaseE);
 						}
-					case BraviBexGlobal.RxzCalcMode.Z_MODE:
+					case (int)BraviBexGlobal.RXZMode.Z:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
@@ -1096,7 +1096,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			{
 				switch(mode)
 				{
-					case BraviBexGlobal.RxzCalcMode.R_MODE:
+					case (int)BraviBexGlobal.RXZMode.R:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
@@ -1120,7 +1120,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							return areaE/denominator;
 						}
 				
-					case BraviBexGlobal.RxzCalcMode.X_MODE:
+					case (int)BraviBexGlobal.RXZMode.X:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
@@ -1146,7 +1146,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							return areaE/denominator;
 						}
 				
-					case BraviBexGlobal.RxzCalcMode.Z_MODE:
+					case (int)BraviBexGlobal.RXZMode.Z:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
@@ -1190,14 +1190,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double	rmsE = 0;
 			double	rmsI = 0;
 
-			if(model == BraviBexGlobal.RxModel.R_MODEL)
+			if(model == (int)BraviBexGlobal.RXZModel.Serial)
 			{
 				switch(mode)
 				{
-					case BraviBexGlobal.RxzCalcMode.R_MODE:
+					case (int)BraviBexGlobal.RXZMode.R:
 
 						IC = new LVInstrumentsCalcul(dataI);
-						puissance = CalculPQSExtended(BraviBexGlobal.PARAM_PQS.PP, dataE, dataI);
+						puissance = CalculPQSExtended((int)BraviBexGlobal.PQSMode.P, dataE, dataI);
 
 						SetParameters(ref IC, dataI);
 						rmsI = IC.CalculRMS();
@@ -1212,10 +1212,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							return puissance/rmsI/rmsI;
 						}
 				
-					case BraviBexGlobal.RxzCalcMode.X_MODE:
+					case (int)BraviBexGlobal.RXZMode.X:
 
 						IC = new LVInstrumentsCalcul(dataI);
-						puissanceActive = CalculPQSExtended(BraviBexGlobal.PARAM_PQS.PQ, dataE, dataI);
+						puissanceActive = CalculPQSExtended((int)BraviBexGlobal.PQSMode.Q, dataE, dataI);
 
 						SetParameters(ref IC, dataI);
 						rmsI = IC.CalculRMS();
@@ -1230,7 +1230,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 							return puissanceActive/rmsI/rmsI;
 						}
 
-					case BraviBexGlobal.RxzCalcMode.Z_MODE:
+					case (int)BraviBexGlobal.RXZMode.Z:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
@@ -1261,10 +1261,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			{
 				switch(mode)
 				{
-					case BraviBexGlobal.RxzCalcMode.R_MODE:
+					case (int)BraviBexGlobal.RXZMode.R:
 
 						IC = new LVInstrumentsCalcul(dataE);
-						puissance = CalculPQSExtended(BraviBexGlobal.PARAM_PQS.PP, dataE, dataI);
+						puissance = CalculPQSExtended((int)BraviBexGlobal.PQSMode.P, dataE, dataI);
 
 						SetParameters(ref IC, dataE);
 						rmsE = IC.CalculRMS();
@@ -1279,10 +1279,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						}
 
 				
-					case BraviBexGlobal.RxzCalcMode.X_MODE:
+					case (int)BraviBexGlobal.RXZMode.X:
 
 						IC = new LVInstrumentsCalcul(dataE);
-						puissanceActive = CalculPQSExtended(BraviBexGlobal.PARAM_PQS.PQ, dataE, dataI);
+						puissanceActive = CalculPQSExtended((int)BraviBexGlobal.PQSMode.Q, dataE, dataI);
 
 						SetParameters(ref IC, dataE);
 						rmsE = IC.CalculRMS();
@@ -1299,7 +1299,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 
 				
-					case BraviBexGlobal.RxzCalcMode.Z_MODE:
+					case (int)BraviBexGlobal.RXZMode.Z:
 
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);

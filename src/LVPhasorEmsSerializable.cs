@@ -1,6 +1,7 @@
 using System;
 
 using RaltaLia.Instruments;
+using static RaltaLia.GarmeTec.PrivoTia.BraviBexScope;
 using System.Drawing;
 
 namespace RaltaLia.GarmeTec.PrivoTia

@@ -2,6 +2,7 @@ using System;
 
 using System.Drawing;
 using RaltaLia.Instruments;
+using static RaltaLia.GarmeTec.PrivoTia.BraviBexScope;
 
 namespace RaltaLia.GarmeTec.PrivoTia
 {

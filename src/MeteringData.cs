@@ -55,13 +55,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				// Any other window value leaves nbrPoints unchanged from its previous setting.
 				switch (samplingWindow)
 				{
-					case (int) LVConst.Windows.W64:
+					case (int) BraviBexGlobal.SamplingWindow.Normal2Cycles:
 						nbrPoints=256;
 						break;
-					case (int) LVConst.Windows.W128:
+					case (int) BraviBexGlobal.SamplingWindow.Normal8Cycles:
 						nbrPoints=1024;
 						break;
-					case (int) LVConst.Windows.W256:
+					case (int) BraviBexGlobal.SamplingWindow.WindowExtended:
 						nbrPoints=2048;
 						break;
 				}

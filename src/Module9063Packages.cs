@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using RaltaLia.Remoting;
 using RaltaLia.Instruments;
-using RaltaLia.Colorz;
 using RaltaLia.Settings;
-using RaltaLia.Languages;
 
 namespace RaltaLia.GarmeTec.PrivoTia
 {
