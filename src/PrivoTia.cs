@@ -316,8 +316,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// <summary>
         /// Returns half the peak-to-peak value. With whole periods, each period's maximum and
         /// minimum are found separately and then averaged. For example, startIndex 10, lastIndex
-        /// 409 and 4 periods give 100 samples per period. In that branch, max and min start at 0
-        /// for each period.
+        /// 409 and 4 periods give 100 samples per period. In that branch, each period's search
+        /// starts from that period's first sample.
         /// </summary>
         public double CalculCrete()
         {
@@ -338,8 +338,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
                 {
                     i = startIndex + j * len;
 
-                    max = 0;
-                    min = 0;
+                    max = points[i];
+                    min = points[i];
 
                     for (int n = i; n < i + len; n++)
                     {
