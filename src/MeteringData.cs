@@ -79,13 +79,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 
 		/// <summary>
-		/// Only the byte buffer is copied; samplingWindow and nbrPoints keep their defaults in the
-		/// clone.
+		/// The clone keeps the byte buffer, the sampling window and the point count.
 		/// </summary>
 		public override object Clone()
 		{
 			MeteringData	myClone = new MeteringData();
 			mData.CopyTo(myClone.mData, 0);
+			myClone.samplingWindow = samplingWindow;
+			myClone.nbrPoints = nbrPoints;
 			return myClone;
 		}
 
@@ -574,7 +575,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						// Only pConsm is tested here; a zero pm divides by zero and gives
 						// infinity, which the final clamp then turns into 100.
 						val = Math.Abs(((pConsm/pm)*100.0));
-						if ((units == 1) || (units == 3)) val *= 745.7;
+						if ((units == 1) || (units == 3)) val /= 745.7;
 					}//if pConsm != 0
 					else 
 						val = 100.0;
@@ -587,7 +588,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						val = Math.Abs(((pConsm/pm)*100.0));
-						if ((units == 1) || (units == 3)) val *= 745.7;
+						if ((units == 1) || (units == 3)) val /= 745.7;
 
 					}//if pConsm != 0
 					else 
@@ -602,7 +603,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						val = Math.Abs(((pConsm/pm)*100.0));
-						if ((units == 1) || (units == 3)) val *= 745.7;
+						if ((units == 1) || (units == 3)) val /= 745.7;
 
 					}//if pConsm != 0
 					else 
