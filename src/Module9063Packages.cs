@@ -155,7 +155,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public bool PWMRectifierActive
         {
-            get { return (this.activePackages & 22) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, 5)) != 0; }
         }
 
         public bool ThyristorActive
