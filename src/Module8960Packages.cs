@@ -83,7 +83,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 
         /// <summary>
-        /// The first four properties test the same bits that GetPackages sets: 1, 2, 4 and 8.
+        /// Each property tests the bit that GetPackages sets for its pack: 1, 2, 4, 8, 16, 32 and
+        /// 64. GetPackages sets no bicycle bit, so BicycleActive tests the next free one, 128.
         /// </summary>
         public bool BasePackActive
         {
@@ -107,22 +108,22 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         public bool DischargerActive
         {
-            get { return (this.activePackages & 12) != 0; }
+            get { return (this.activePackages & 16) != 0; }
         }
 
         public bool SolarPanelActive
         {
-            get { return (this.activePackages & 16) != 0; }
+            get { return (this.activePackages & 32) != 0; }
         }
 
         public bool SDKActive
         {
-            get { return (this.activePackages & 32) != 0; }
+            get { return (this.activePackages & 64) != 0; }
         }
 
         public bool BicycleActive
         {
-            get { return (this.activePackages & 64) != 0; }
+            get { return (this.activePackages & 128) != 0; }
         }
 
         /// <summary>
