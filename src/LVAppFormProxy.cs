@@ -46,6 +46,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             // The form now holds a delegate to this proxy, so the form and the proxy keep each
             // other reachable.
             f.Closing += new CancelEventHandler(f_Closing);
+            f.Load += new EventHandler(KeepInstrumentOnTop);
             mInstrumentIsClosing = false;
         }
 
@@ -67,12 +68,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 
         /// <summary>
-        /// Does nothing in the base class, so the proxied form stays open unless a derived proxy
-        /// overrides this.
+        /// Closes the proxied form.
         /// </summary>
         public virtual void Close()
         {
-
+            mInstrumentMainForm.Close();
         }
 
         /// <summary>
