@@ -48,10 +48,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// <param name="index">Driver index.</param>
         /// <param name="args">Arguments needed to create the driver.</param>
         /// <returns>An instance of the driver.</returns>
-        public object CreateMultiInstance(Type type, int index, object[] args)
+        public virtual object CreateMultiInstance(Type type, int index, object[] args)
         {
-            // Not virtual, so a derived class cannot override this null result; it can only hide
-            // it with new.
+            // The base version returns null; a derived factory overrides this.
             return null;
         }
 
