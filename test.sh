@@ -19,7 +19,7 @@ packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages:
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 log=$(mktemp)
 status=0
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/PrivoTia.Tests.dll -parallel none 2>&1 | tee "$log" || status=$?
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/PrivoTia.Tests.dll -parallel none 2>&1 | tee "$log" || status=$?
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" |
     { read -r total errors failed skipped || exit 0
       echo "tests: $((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"; }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using RaltaLia.GarmeTec.PrivoTia;
 using Xunit;
 using Feature = RaltaLia.GarmeTec.PrivoTia.BraviBexGlobal.Features;
@@ -86,7 +85,7 @@ namespace PrivoTia.Tests
             foreach (Feature feature in packs.Keys)
             {
                 Module9063Packages module = new Module9063Packages(new[] { 1 << (int)feature });
-                Assert.Equal(feature, Assert.Single(packs.Keys.Where(f => packs[f](module))));
+                Assert.Equal(feature, Assert.Single(packs.Keys, f => packs[f](module)));
             }
 
             Module9063Packages both = new Module9063Packages(new[] { 2, 8, 2 });
@@ -110,13 +109,13 @@ namespace PrivoTia.Tests
             foreach (Pack pack in packs.Keys)
             {
                 Module8960Packages module = Module8960Packages.GetPackages(new List<BraviBexFunctionality> { Report((int)pack) })[0];
-                Assert.Equal(pack, Assert.Single(packs.Keys.Where(p => packs[p](module))));
+                Assert.Equal(pack, Assert.Single(packs.Keys, p => packs[p](module)));
                 Assert.False(module.BicycleActive);
             }
 
             Module8960Packages bicycle = new Module8960Packages(128);
             Assert.True(bicycle.BicycleActive);
-            Assert.Empty(packs.Keys.Where(p => packs[p](bicycle)));
+            Assert.DoesNotContain(packs.Keys, p => packs[p](bicycle));
         }
     }
 }
