@@ -251,12 +251,15 @@ namespace PrivoTia.Tests
             MeteringData data = ThreePhase(Window.Normal8Cycles, 120, 2, 30);
 
             Assert.Equal(0, data.CalculEnergy(0, 0, meter, true));
+            Assert.Equal(0, data.CalculReactivePowerIntegral(0, 0, meter + 1, true));
             Stopwatch clock = Stopwatch.StartNew();
             Thread.Sleep(500);
             double energy = data.CalculEnergy(0, 0, meter, true);
-            double expected = 207.8 * clock.Elapsed.TotalHours;
+            double reactive = data.CalculReactivePowerIntegral(0, 0, meter + 1, true);
+            double hours = clock.Elapsed.TotalHours;
 
-            Assert.InRange(energy, expected * 0.9, expected * 1.1);
+            Assert.InRange(energy, PhaseP * hours * 0.9, PhaseP * hours * 1.1);
+            Assert.InRange(reactive, 120 * hours * 0.9, 120 * hours * 1.1);
             Assert.Equal(energy, data.CalculEnergy(0, 0, meter, false));
 
             MeteringData.SetTimeReset(meter, true);
