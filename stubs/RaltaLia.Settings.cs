@@ -6,19 +6,15 @@ using System.Collections.Generic;
 namespace RaltaLia.Settings
 {
     /// <summary>
-    /// Names the resource and key that translate an enum member; the library only tags members.
+    /// Names the resource and key that translate an enum member; the library only tags members,
+    /// and nothing here reads the tags.
     /// </summary>
     [AttributeUsage(AttributeTargets.Field)]
     public class TranslationAttribute : Attribute
     {
         public TranslationAttribute(string resource, string key)
         {
-            Resource = resource;
-            Key = key;
         }
-
-        public string Resource { get; }
-        public string Key { get; }
     }
 
     public enum StartStopStatus { STOP, START }
@@ -33,7 +29,7 @@ namespace RaltaLia.Settings
     }
 
     /// <summary>
-    /// One setting: its value, the id it is registered under and the type of its value.
+    /// One setting: its value and the id it is registered under.
     /// </summary>
     public class LVSetting
     {
@@ -41,7 +37,6 @@ namespace RaltaLia.Settings
         {
             Value = value;
             Id = id;
-            Type = type;
         }
 
         public LVSetting(object value, int id, Type type)
@@ -51,7 +46,6 @@ namespace RaltaLia.Settings
 
         public object Value { get; }
         public int Id { get; }
-        public Type Type { get; }
     }
 
     /// <summary>

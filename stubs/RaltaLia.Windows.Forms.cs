@@ -42,7 +42,6 @@ namespace RaltaLia.Windows.Forms
     public class Win32
     {
         private const int HWND_TOPMOST = -2;
-        private const int HWND_NOTOPMOST = -1;
         private const uint SWP_NOSIZE = 0x0001;
         private const uint SWP_NOMOVE = 0x0002;
         private const uint SWP_SHOWWINDOW = 0x0040;
@@ -52,8 +51,8 @@ namespace RaltaLia.Windows.Forms
             Form form = Control.FromHandle(new IntPtr(hWnd)) as Form;
             if (form == null)
                 return false;
-            if (hWndInsertAfter == HWND_TOPMOST || hWndInsertAfter == HWND_NOTOPMOST)
-                form.TopMost = hWndInsertAfter == HWND_TOPMOST;
+            if (hWndInsertAfter == HWND_TOPMOST)
+                form.TopMost = true;
             if ((uFlags & SWP_NOMOVE) == 0)
                 form.Location = new System.Drawing.Point(x, y);
             if ((uFlags & SWP_NOSIZE) == 0)
