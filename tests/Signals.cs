@@ -22,14 +22,14 @@ namespace PrivoTia.Tests
         }
 
         /// <summary>
-        /// f of the fundamental's angle in radians.
+        /// f of the fundamental's angle in radians, sampled perCycle times a cycle.
         /// </summary>
-        public static float[] Wave(int points, Func<double, double> f)
+        public static float[] Wave(int points, Func<double, double> f, int perCycle = BraviBexGlobal.NB_PTS_PER_CYCLE)
         {
             float[] samples = new float[points];
             for (int i = 0; i < points; i++)
             {
-                samples[i] = (float)f(2 * Math.PI * i / BraviBexGlobal.NB_PTS_PER_CYCLE);
+                samples[i] = (float)f(2 * Math.PI * i / perCycle);
             }
             return samples;
         }

@@ -6,22 +6,12 @@ namespace PrivoTia.Tests
 {
     public class WaveformTests
     {
-        private static float[] Wave(int points, int perPeriod, Func<double, double> f)
-        {
-            float[] samples = new float[points];
-            for (int i = 0; i < points; i++)
-            {
-                samples[i] = (float)f(2 * Math.PI * i / perPeriod);
-            }
-            return samples;
-        }
-
         [Fact]
         public void FindsWholePeriodsOfASineAndItsFigures()
         {
             // 4 + 10 sin, 100 samples a period: it passes the upper threshold first, so the falling
             // crossings count, at 45.2, 145.2 ... 945.2; the first rising one is at 95.2.
-            LVInstrumentsCalcul calcul = new LVInstrumentsCalcul(Wave(1000, 100, t => 4 + 10 * Math.Sin(t + 0.3)));
+            LVInstrumentsCalcul calcul = new LVInstrumentsCalcul(Signals.Wave(1000, t => 4 + 10 * Math.Sin(t + 0.3), 100));
 
             Assert.Equal(9, calcul.NbPeriods);
             Assert.Equal(45, calcul.StartIndex);
@@ -37,7 +27,7 @@ namespace PrivoTia.Tests
         [Fact]
         public void CrestOfWholePeriodsAwayFromZero()
         {
-            LVInstrumentsCalcul calcul = new LVInstrumentsCalcul(Wave(1024, 128, t => 100 + 10 * Math.Sin(t + 0.2)));
+            LVInstrumentsCalcul calcul = new LVInstrumentsCalcul(Signals.Wave(1024, t => 100 + 10 * Math.Sin(t + 0.2)));
 
             Assert.Equal(10, calcul.CalculCrete(), 3);
         }
