@@ -54,10 +54,15 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the same instance is reused, with its picture and
-            // zoom, when it is shown again.
-            e.Cancel = true;
-            this.Hide();
+            // A user's close only hides the form, so the same instance is reused, with its picture
+            // and zoom, when it is shown again. Any other close, such as an exit or the owner's
+            // close, goes ahead.
+            base.OnFormClosing(e);
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         /// <summary>

@@ -29,6 +29,13 @@ namespace PrivoTia.Tests
                 Raise("OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, toX, toY, 0));
             }
 
+            public bool CancelsClosing(CloseReason reason)
+            {
+                FormClosingEventArgs e = new FormClosingEventArgs(reason, false);
+                OnFormClosing(e);
+                return e.Cancel;
+            }
+
             private void Raise(string handler, MouseEventArgs e)
             {
                 typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Diagram, new object[] { e });
@@ -69,6 +76,20 @@ namespace PrivoTia.Tests
                 window.Show();
                 Assert.True(window.Visible);
                 Assert.Same(picture, window.Picture);
+            }
+        }
+
+        [Fact]
+        public void ConnectionWindowLetsTheApplicationAndItsOwnerCloseIt()
+        {
+            using (ConnectionsWindow window = ShownWindow())
+            {
+                int told = 0;
+                window.FormClosing += (sender, e) => told++;
+                Assert.False(window.CancelsClosing(CloseReason.ApplicationExitCall));
+                Assert.False(window.CancelsClosing(CloseReason.FormOwnerClosing));
+                Assert.True(window.CancelsClosing(CloseReason.UserClosing));
+                Assert.Equal(3, told);
             }
         }
 
