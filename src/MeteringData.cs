@@ -35,8 +35,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		// Constructor
 		public MeteringData():base(LVAcqDataType.Metering, (uint)NB_BYTES)
 		{
-			// Every new instance clears the shared accumulators, so constructing one (Clone
-			// included) resets the energy totals of all meters.
+		}
+
+		static MeteringData()
+		{
+			// The shared accumulators are cleared once, before the first instance, so the energy
+			// totals carry on from one block to the next.
 			for (int c=0; c<18; c++)
 			{
 				lastAcqTime[c] = 0;

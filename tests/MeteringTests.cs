@@ -248,12 +248,16 @@ namespace PrivoTia.Tests
         public void EnergyIntegratesOverRefreshesUntilReset()
         {
             const int meter = 3;
+            MeteringData.SetTimeReset(meter, true);
+            MeteringData.SetTimeReset(meter + 1, true);
             MeteringData data = ThreePhase(Window.Normal8Cycles, 120, 2, 30);
 
             Assert.Equal(0, data.CalculEnergy(0, 0, meter, true));
             Assert.Equal(0, data.CalculReactivePowerIntegral(0, 0, meter + 1, true));
             Stopwatch clock = Stopwatch.StartNew();
             Thread.Sleep(500);
+            // The next refresh comes with the next block.
+            data = ThreePhase(Window.Normal8Cycles, 120, 2, 30);
             double energy = data.CalculEnergy(0, 0, meter, true);
             double reactive = data.CalculReactivePowerIntegral(0, 0, meter + 1, true);
             double hours = clock.Elapsed.TotalHours;
