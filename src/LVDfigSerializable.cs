@@ -93,6 +93,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             if (DfigType != compare.DfigType ||
                 ControlMode != compare.ControlMode ||
                 SwitchingFrequency != compare.SwitchingFrequency ||
+                Frequency != compare.Frequency ||
                 PhaseSequence != compare.PhaseSequence ||
                 DutyCycle != compare.DutyCycle ||
                 AccRampDfig != compare.AccRampDfig ||

@@ -60,6 +60,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
             // Check if all the simulated home energy values are the same
             if (this.HomeEnergyType != compare.HomeEnergyType
             || this.DCBusVoltageCmd != compare.DCBusVoltageCmd
+            || this.DCVoltageKp != compare.DCVoltageKp
+            || this.DCVoltageKi != compare.DCVoltageKi
             || this.PeakOutputVoltage != compare.PeakOutputVoltage
             || this.OutputPowerLimit != compare.OutputPowerLimit
             || this.OutputFrequency != compare.OutputFrequency

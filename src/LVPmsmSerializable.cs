@@ -90,6 +90,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             if (this.PmsmType != compare.PmsmType
             || this.ControlMode != compare.ControlMode
             || this.SwitchingFrequency != compare.SwitchingFrequency
+            || this.Frequency != compare.Frequency
             || this.PhaseSequence != compare.PhaseSequence
             || this.DutyCycle != compare.DutyCycle
             || this.KneeVoltage != compare.KneeVoltage

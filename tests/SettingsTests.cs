@@ -89,6 +89,15 @@ namespace PrivoTia.Tests
         }
 
         [Fact]
+        public void EqualsSeesAChangedFrequencyOrDCVoltageGain()
+        {
+            Assert.False(new LVDfigSerializable { Frequency = 50 }.Equals(new LVDfigSerializable()));
+            Assert.False(new LVPmsmSerializable { Frequency = 50 }.Equals(new LVPmsmSerializable()));
+            Assert.False(new LVHomeEnergySerializable { DCVoltageKp = 1 }.Equals(new LVHomeEnergySerializable()));
+            Assert.False(new LVHomeEnergySerializable { DCVoltageKi = 1 }.Equals(new LVHomeEnergySerializable()));
+        }
+
+        [Fact]
         public void DynamometerUserDefinedLoadTable()
         {
             LV8960CtrlSerializable settings = new LV8960CtrlSerializable();
