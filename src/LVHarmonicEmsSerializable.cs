@@ -161,11 +161,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
         
         /// <summary>
         /// Compares every stored field one by one, so any new field must be added here too. A null
-        /// or different type makes the cast throw instead of returning false. FundFreqValue is
-        /// compared with exact float equality.
+        /// or different type is never equal. FundFreqValue is compared with exact float equality.
         /// </summary>
         public override bool Equals(object compare)
         {
+            if (!(compare is LVHarmonicEmsSerializable))
+                return false;
             if(Input != ((LVHarmonicEmsSerializable)compare).Input ||
                ScaleType != ((LVHarmonicEmsSerializable)compare).ScaleType ||
                ScaleSetting != ((LVHarmonicEmsSerializable)compare).ScaleSetting ||

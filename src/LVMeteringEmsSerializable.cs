@@ -67,8 +67,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		public override bool Equals(Object compare)
 		{
 			
-			// compare must be a non-null LVMeteringEmsSerializable, or the cast throws. The layout
-			// arrays, LastLayoutOK and MeterFunctionIndex take no part in equality.
+			// Null or another type is never equal. The layout arrays, LastLayoutOK and
+			// MeterFunctionIndex take no part in equality.
+			if(!(compare is LVMeteringEmsSerializable))
+				return false;
 			if(NbColumns != ((LVMeteringEmsSerializable)compare).NbColumns ||
 			   NbRows != ((LVMeteringEmsSerializable)compare).NbRows ||
 				SamplingWindow != ((LVMeteringEmsSerializable)compare).SamplingWindow ||

@@ -58,8 +58,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 
 
-			// compare must be a non-null LVPhasorEmsSerializable, or the cast throws. Every stored
-			// setting takes part, window location and size included.
+			// Null or another type is never equal. Every stored setting takes part, window location
+			// and size included.
+			if(!(compare is LVPhasorEmsSerializable))
+				return false;
 			if(VoltDiv != ((LVPhasorEmsSerializable)compare).VoltDiv ||
 			   CurrentDiv != ((LVPhasorEmsSerializable)compare).CurrentDiv ||
 			   ReferencePhasor != ((LVPhasorEmsSerializable)compare).ReferencePhasor ||

@@ -22,8 +22,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// </summary>
         public override bool Equals(object compare)
         {
-            // The cast assumes the argument is an LVScopeEmsSerializable; any other type throws
-            // InvalidCastException, and null throws NullReferenceException.
+            // Null or another type is never equal.
+            if (!(compare is LVScopeEmsSerializable))
+                return false;
             if (Ch1Input != ((LVScopeEmsSerializable)compare).Ch1Input ||
                        Ch1Invert != ((LVScopeEmsSerializable)compare).Ch1Invert ||
                        Ch1Scale != ((LVScopeEmsSerializable)compare).Ch1Scale ||
@@ -59,6 +60,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
                        DisplayXYMode != ((LVScopeEmsSerializable)compare).DisplayXYMode ||
                        DisplayDisplayMode != ((LVScopeEmsSerializable)compare).DisplayDisplayMode ||
                        DisplayPersistence != ((LVScopeEmsSerializable)compare).DisplayPersistence ||
+                       DisplayXYAverage != ((LVScopeEmsSerializable)compare).DisplayXYAverage ||
+                       ShowZoomPanel != ((LVScopeEmsSerializable)compare).ShowZoomPanel ||
+                       AcquisitionMode != ((LVScopeEmsSerializable)compare).AcquisitionMode ||
+                       AcquisitionFiltration != ((LVScopeEmsSerializable)compare).AcquisitionFiltration ||
                        ShowViewMemories != ((LVScopeEmsSerializable)compare).ShowViewMemories ||
                        ShowShowLastAcq != ((LVScopeEmsSerializable)compare).ShowShowLastAcq ||
                        ShowCursors != ((LVScopeEmsSerializable)compare).ShowCursors ||
