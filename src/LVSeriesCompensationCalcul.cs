@@ -13,7 +13,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         }
 
         /// <summary>
-        /// Takes the angle of harmonic 2 in each buffer, with data1 as voltage and data2 as
+        /// Takes the angle of the fundamental in each buffer, with data1 as voltage and data2 as
         /// current, and returns current minus voltage in degrees.
         /// </summary>
         protected override double CalculPhaseNormal(float[] data1, float[] data2)
@@ -22,7 +22,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
             double iAngle = 0;
             double vAngle = 0;
 
-            // CalculACHarm is handed 2 here. The angles come back through the ref arguments.
+            // In CalculACHarm's numbering 2 is the fundamental, as for MODE_AC_1. The angles come
+            // back through the ref arguments.
             CalculACHarm(2, data1, ref vAngle);
             CalculACHarm(2, data2, ref iAngle);
 
