@@ -232,8 +232,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// </summary>
         public double GetLengthPeriod()
         {
-            double period = (nbPeriods == 0) ? 0 : (xMax - xMin) / nbPeriods;
-            return period;
+            return (nbPeriods == 0) ? 0 : (xMax - xMin) / nbPeriods;
         }
 
         /// <summary>
@@ -415,7 +414,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
             for (int i = 1; i < nbrChannel; i++)
             {
-                compensationFactor = ((float)((float)i / (float)(nbrChannel)));
+                compensationFactor = (float)i / nbrChannel;
 
                 avg = aPoints[i * nbrPtsMax];
 
@@ -468,7 +467,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
             // The angle step is pi divided by n/2 because the n real samples are handled as n/2
             // complex points.
-            theta = 3.141592653589793 / (double)(n >> 1);
+            theta = Math.PI / (n >> 1);
 
             if (isign == 1)
             {
@@ -551,7 +550,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         public void CalculParameter()
         {
             int i;
-            bool bTemp = false;
+            bool outerThresholdCrossed = false;
             int indexInf = -1;
             int indexSup = 0;
 
@@ -610,12 +609,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
                     // median from adding false periods.
                     if (points[i] < seuilInf && points[i + 1] >= seuilInf)
                     {
-                        bTemp = true;
+                        outerThresholdCrossed = true;
                     }
 
                     if (points[i] < median && points[i + 1] >= median)
                     {
-                        if (bTemp)
+                        if (outerThresholdCrossed)
                         {
                             if (startIndex == -1)
                             {
@@ -631,7 +630,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                             // nbPeriods starts at -1, so the first counted crossing only opens the
                             // window, and N crossings give N-1 whole periods.
                             nbPeriods++;
-                            bTemp = false;
+                            outerThresholdCrossed = false;
                         }
                     }
                 }
@@ -639,12 +638,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
                 {
                     if (points[i] > seuilSup && points[i + 1] <= seuilSup)
                     {
-                        bTemp = true;
+                        outerThresholdCrossed = true;
                     }
 
                     if (points[i] > median && points[i + 1] <= median)
                     {
-                        if (bTemp)
+                        if (outerThresholdCrossed)
                         {
                             if (startIndex == -1)
                             {
@@ -655,7 +654,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
                             lastIndex = i;
                             xMax = (i + ((points[i] - median) / (points[i] - points[i + 1])));
                             nbPeriods++;
-                            bTemp = false;
+                            outerThresholdCrossed = false;
                         }
                     }
                 }
@@ -741,17 +740,17 @@ namespace RaltaLia.GarmeTec.PrivoTia
             }
         }
 
-        private bool sens = new bool();
-        private double max = new double();
-        private double min = new double();
-        private int startIndex = new int();
-        private int lastIndex = new int();
-        private double median = new double();
-        private double seuilInf = new double();
-        private double seuilSup = new double();
-        private int nbPeriods = new int();
-        private double xMin = new double();
-        private double xMax = new double();
+        private bool sens;
+        private double max;
+        private double min;
+        private int startIndex;
+        private int lastIndex;
+        private double median;
+        private double seuilInf;
+        private double seuilSup;
+        private int nbPeriods;
+        private double xMin;
+        private double xMax;
         private float[] points;
     }
 
