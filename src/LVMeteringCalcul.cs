@@ -74,7 +74,6 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double 	PA = 0;
 			double 	PB = 0;
 			double 	PC = 0;
-			double 	PZ = 0;
 
 			//Calcul de PZ
 			LVInstrumentsCalcul		IC_EI1 = new LVInstrumentsCalcul(data1);
@@ -96,17 +95,17 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 				//Delta intervalle entre deux sources
 
-				r = (int)((i - IC_EI1.StartIndex+len/IC_EI1.NbPeriods/3)
-					%len)+IC_EI1.StartIndex;
-				t1m1 = (int)((i-IC_EI1.StartIndex+len/IC_EI1.NbPeriods/3+1)%len)+
+				r = (i - IC_EI1.StartIndex+len/IC_EI1.NbPeriods/3)
+					%len+IC_EI1.StartIndex;
+				t1m1 = (i-IC_EI1.StartIndex+len/IC_EI1.NbPeriods/3+1)%len+
 					IC_EI1.StartIndex;
-				deltaT1 = (len/IC_EI1.NbPeriods/3.0-(int)(len/IC_EI1.NbPeriods/3));
+				deltaT1 = (len/IC_EI1.NbPeriods/3.0-len/IC_EI1.NbPeriods/3);
 
-				s = (int)((i - IC_EI1.StartIndex+2*len/IC_EI1.NbPeriods/3)
-					%len)+IC_EI1.StartIndex;
-				t2m1 = (int)((i-IC_EI1.StartIndex+2*len/IC_EI1.NbPeriods/3+1)%len)+
+				s = (i - IC_EI1.StartIndex+2*len/IC_EI1.NbPeriods/3)
+					%len+IC_EI1.StartIndex;
+				t2m1 = (i-IC_EI1.StartIndex+2*len/IC_EI1.NbPeriods/3+1)%len+
 					IC_EI1.StartIndex;
-				deltaT2 = (2.0*len/IC_EI1.NbPeriods/3.0 - (int)(2*len/IC_EI1.NbPeriods/3));
+				deltaT2 = (2.0*len/IC_EI1.NbPeriods/3.0 - 2*len/IC_EI1.NbPeriods/3);
 
 				// Trigo2
 				PA += Math.Pow((data1[n]+
@@ -128,16 +127,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			{
 				case (int)BraviBexGlobal.PNZMode.P:
 
-					PZ = Math.Sqrt(PA/len)/3;
-					return	PZ;    
+					return Math.Sqrt(PA/len)/3;
 				case (int)BraviBexGlobal.PNZMode.N:
 
-					PZ = Math.Sqrt(PB/len)/3;
-					return	PZ;    
+					return Math.Sqrt(PB/len)/3;
 				case (int)BraviBexGlobal.PNZMode.Z:
 
-					PZ = Math.Sqrt(PC/len)/3;
-					return PZ;    
+					return Math.Sqrt(PC/len)/3;
 				default:
 					return 0.0;
 			}
@@ -167,7 +163,6 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			int min = 0;
 			int max = 0;
 			int periods;
-			double pqs;
 			// Déplacement sur les differents échantillon
 
 			float[] data1;
@@ -207,7 +202,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			}
 			// With len 800 and 8 periods, 100/12 gives offset 8 and deltaT1 = 8.333 − 8 = 0.333.
 			t1m1 = len/periods/12;
-			deltaT1 = len/(double)periods/12-(int)(t1m1);
+			deltaT1 = len/(double)periods/12-t1m1;
 			// Les données sont interpolées de manière à ce qu'elles soient
 			// synchrones
 
@@ -217,10 +212,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				// The copies start at index 0, so the nested CalculPQS runs SetParameters again on
 				// the shifted pair. Indices into the source arrays wrap modulo len inside [min,
 				// max).
-				data1[i - min] = (float)dataE[i];
+				data1[i - min] = dataE[i];
 
-				n = (int)((i - min+t1m1)%len)+min;
-				t1p1 = (int)((i-min+t1m1+1)%len)+min;
+				n = (i - min+t1m1)%len+min;
+				t1p1 = (i-min+t1m1+1)%len+min;
 				data2[i - min] = (float)((1-deltaT1)*dataI[n]+
 					deltaT1*dataI[t1p1]);
 			}
@@ -228,8 +223,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 			// Calculs purement mathématiques donc les données devraient être synchrones
 
-			pqs = CalculPQS(mode, data1, data2)*1.73205081;
-			return (double)pqs;
+			return CalculPQS(mode, data1, data2)*BraviBexGlobal.RAD3;
 		}
 
 		/// <summary>
@@ -263,13 +257,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 				case (int)BraviBexGlobal.UnitsEnum.SI_PM_HP:
 
-					pm = pm/745.7;
+					pm = pm/BraviBexGlobal.HP_FACT;
 
 					break;
 
 				case (int)BraviBexGlobal.UnitsEnum.IMPERIAL_PM_W:
 
-					pm = pm/8.85074384;
+					pm = pm/BraviBexGlobal.TORQUE_FACT;
 
 					break;
 					
@@ -313,7 +307,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 			if(iRms == 0)
 			{
-				rValue = 10000;
+				rValue = BraviBexGlobal.RXZ_MAX;
 			}
 			else
 			{
@@ -354,8 +348,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				case (int)BraviBexGlobal.PFMode.Disp:
 					// CalculACHarm throws unless the window is POLYTECH or MEDIUM, so FD_COS and
 					// POLYTECH fail under any other window.
-					CalculACHarm(2, dataE, ref fdHarm1E);
-					CalculACHarm(2, dataI, ref fdHarm1I);
+					CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref fdHarm1E);
+					CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref fdHarm1I);
 					
 					return Math.Abs(Math.Cos(fdHarm1E-fdHarm1I));
 
@@ -402,8 +396,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						return Math.Abs(puissanceActive/puissance);
 					}
 				case (int)BraviBexGlobal.PFMode.Disp:
-					CalculACHarm(2, dataE, ref fdHarm1E);
-					CalculACHarm(2, dataI, ref fdHarm1I);
+					CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref fdHarm1E);
+					CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref fdHarm1I);
 					return Math.Abs(Math.Cos(fdHarm1E-fdHarm1I+Math.PI/6.0));
 
 				case (int)BraviBexGlobal.PFMode.Dist:
@@ -470,7 +464,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						{
 							// KGCM and POZPI share this factor; other units keep the unscaled
 							// offset.
-							offsetTq*= 8.85074384;
+							offsetTq*= BraviBexGlobal.TORQUE_FACT;
 						}
 						
 						temp += (polarity*offsetTq);
@@ -507,8 +501,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double			hphase1 = 0;
 			double			hphase2 = 0;
 
-			CalculACHarm(2, data1, ref hphase1);
-			CalculACHarm(2, data2, ref hphase2);
+			CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, data1, ref hphase1);
+			CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, data2, ref hphase2);
 
 
 			deltaPhase = (hphase1 - hphase2) * 180 / Math.PI;
@@ -614,16 +608,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		}
 
 		/// <summary>
-		/// Amplitude and phase of one FFT bin. The bin is factor × (harmNo − 1), so harmNo 2 reads
-		/// the first step. The step is one bin per harmonic under POLYTECH and four under MEDIUM,
-		/// so harmNo 3 under MEDIUM reads bin 8. Any other window throws.
+		/// Amplitude and phase of one FFT bin. The bin is factor × (harmNo − 1), so harmNo 2
+		/// (MODE_AC_1) reads the first step. The step is one bin per harmonic under POLYTECH and
+		/// four under MEDIUM, so harmNo 3 under MEDIUM reads bin 8. Any other window throws.
 		/// </summary>
 		protected	double 				CalculACHarm(int harmNo, float[] data,
 		                                              ref double apdPhase)
 		{
 			int		i;
 			int		factor;
-			int		arrayNo = harmNo -2 + 1;
+			int		arrayNo = harmNo - (int)BraviBexGlobal.EIMode.MODE_AC_1 + 1;
 			// The FFT buffer is one-based: real and imaginary parts are interleaved from index 1,
 			// and index 0 is unused, hence 2N + 1 entries.
 			float [] 	fft = new float[2 * data.Length + 1];
@@ -736,7 +730,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 					rms		= IC.CalculRMS();
 					offsetDc= IC.CalculDC();
-					harm1	= CalculACHarm(2, data, ref apdPhase);
+					harm1	= CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, data, ref apdPhase);
 					// The residual left after removing DC and the fundamental is clamped at 0
 					// before the square root. With rms 10, DC 2 and fundamental 9: 100 − 4 − 81 =
 					// 15, which gives 3.87. From the same numbers, PC_TDH gives 38.7 % of rms and
@@ -756,14 +750,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 					rms		= IC.CalculRMS();
 					offsetDc= IC.CalculDC();
-					harm1	= CalculACHarm(2, data, ref apdPhase);
+					harm1	= CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, data, ref apdPhase);
 					value = rms*rms - offsetDc*offsetDc - harm1*harm1;
 					
 					value = value < 0 ? 0 : Math.Sqrt(value);
 
 					if(rms != 0)
 					{
-						return	(double)value/rms*(double)100;
+						return	value/rms*100;
 					}
 					else
 					{
@@ -774,7 +768,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 					rms		= IC.CalculRMS();
 					offsetDc= IC.CalculDC();
-					harm1	= CalculACHarm(2, data, ref apdPhase);
+					harm1	= CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, data, ref apdPhase);
 					value = rms*rms - offsetDc*offsetDc - harm1*harm1;
 					value = value < 0 ? 0 : Math.Sqrt(value);
 
@@ -861,8 +855,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double harm1E;
 			double harm1I;
 			// purement math
-			harm1E = CalculACHarm(2, dataE, ref hPhase1); // Toujours le 1er harmonique
-			harm1I = CalculACHarm(2, dataI, ref hPhase2); // Toujours le 1er harmonique
+			harm1E = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref hPhase1); // Toujours le 1er harmonique
+			harm1I = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref hPhase2); // Toujours le 1er harmonique
 			switch(mode)
 			{
 				case (int)BraviBexGlobal.PQSMode.P:
@@ -951,7 +945,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					}
 					
 					// An empty window divides 0 by 0, so PP and PQ return NaN.
-					pPQ = (double)pPQ/(max - min);
+					pPQ = pPQ/(max - min);
 					return	pPQ;
 					
 
@@ -962,7 +956,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						// fraction. For example, 800 samples over 3 periods give offset 66 and
 						// deltaT1 0.667. With no periods the shift is zero and PQ equals PP.
 						t1m1 = len/periods/4;
-						deltaT1 = len/(double)periods/4-(int)(t1m1);
+						deltaT1 = len/(double)periods/4-t1m1;
 					}
 					else
 					{
@@ -974,8 +968,8 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 					for(i=min;i<max;i++)
 					{
-						r = (int)((i - min+t1m1)%len)+min;
-						s = (int)((i-min+t1m1+1)%len)+min;
+						r = (i - min+t1m1)%len+min;
+						s = (i-min+t1m1+1)%len+min;
 
 						pPQ += dataE[i] * (float)((1-deltaT1)*dataI[r]+
 							deltaT1*dataI[s]);
@@ -1027,16 +1021,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
 
-						areaE = CalculACHarm(2, dataE, ref phaseE);
+						areaE = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref phaseE);
 
 						IC = new LVInstrumentsCalcul(dataI);
 						SetParameters(ref IC, dataI);
 
-						areaI = CalculACHarm(2, dataI, ref phaseI);
+						areaI = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref phaseI);
 
 						if(areaI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1049,16 +1043,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
 
-						areaE = CalculACHarm(2, dataE, ref phaseE);
+						areaE = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref phaseE);
 
 						IC = new LVInstrumentsCalcul(dataI);
 						SetParameters(ref IC, dataI);
 
-						areaI = CalculACHarm(2, dataI, ref phaseI);
+						areaI = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref phaseI);
 					
 						if(areaI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 						}
 						else
 						{
@@ -1069,16 +1063,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
 
-						areaE = CalculACHarm(2, dataE, ref phaseE);
+						areaE = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref phaseE);
 
 						IC = new LVInstrumentsCalcul(dataI);
 						SetParameters(ref IC, dataI);
 
-						areaI = CalculACHarm(2, dataI, ref phaseI);
+						areaI = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref phaseI);
 
 						if(areaI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1101,19 +1095,19 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
 
-						areaE = CalculACHarm(2, dataE, ref phaseE);
+						areaE = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref phaseE);
 
 						IC = new LVInstrumentsCalcul(dataI);
 						SetParameters(ref IC, dataI);
 
-						areaI = CalculACHarm(2, dataI, ref phaseI);
+						areaI = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref phaseI);
 						arg = (phaseI - phaseE);
 					
 						denominator = areaI*Math.Cos(arg);
 
 						if(denominator == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 						}
 						else
 						{
@@ -1125,12 +1119,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
 
-						areaE = CalculACHarm(2, dataE, ref phaseE);
+						areaE = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref phaseE);
 
 						IC = new LVInstrumentsCalcul(dataI);
 						SetParameters(ref IC, dataI);
 
-						areaI = CalculACHarm(2, dataI, ref phaseI);
+						areaI = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref phaseI);
 
 						arg = phaseI- phaseE;
 
@@ -1138,7 +1132,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 						if(denominator == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1151,16 +1145,16 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						IC = new LVInstrumentsCalcul(dataE);
 						SetParameters(ref IC, dataE);
 
-						areaE = CalculACHarm(2, dataE, ref phaseE);
+						areaE = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataE, ref phaseE);
 
 						IC = new LVInstrumentsCalcul(dataI);
 						SetParameters(ref IC, dataI);
 
-						areaI = CalculACHarm(2, dataI, ref phaseI);
+						areaI = CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, dataI, ref phaseI);
 
 						if(areaI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1204,7 +1198,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 						if(rmsI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1222,7 +1216,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 						if(rmsI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1244,7 +1238,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 						if(rmsI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 						}
 						else
 						{
@@ -1270,7 +1264,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						rmsE = IC.CalculRMS();
 						if(puissance == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1289,7 +1283,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 						if(puissanceActive == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else
@@ -1313,7 +1307,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 
 						if(rmsI == 0)
 						{
-							return 10000;
+							return BraviBexGlobal.RXZ_MAX;
 
 						}
 						else

@@ -22,10 +22,9 @@ namespace RaltaLia.GarmeTec.PrivoTia
             double iAngle = 0;
             double vAngle = 0;
 
-            // In CalculACHarm's numbering 2 is the fundamental, as for MODE_AC_1. The angles come
-            // back through the ref arguments.
-            CalculACHarm(2, data1, ref vAngle);
-            CalculACHarm(2, data2, ref iAngle);
+            // MODE_AC_1 reads the fundamental. The angles come back through the ref arguments.
+            CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, data1, ref vAngle);
+            CalculACHarm((int)BraviBexGlobal.EIMode.MODE_AC_1, data2, ref iAngle);
 
             // The radian difference is converted to degrees. For example, iAngle 0.5 minus vAngle
             // 0.2 gives 0.3 rad, about 17.19 degrees.
