@@ -23,13 +23,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		protected const int NB_BYTES = 131072 + 8;
 
 		private int		samplingWindow;
-		private int		nbrPoints=2048;
+		private int		nbrPoints=BraviBexGlobal.NB_PTS_EXTENDED;
 		/// <summary>
 		/// Indexed by meterIndex 0..17; the accessors below ignore any index outside this range.
 		/// </summary>
-		static int[] lastAcqTime = new int[18];
-		static bool[] timeReset = new bool[18];
-		static double[] meterValue = new double[18];
+		static int[] lastAcqTime = new int[BraviBexGlobal.NB_METERING_METER];
+		static bool[] timeReset = new bool[BraviBexGlobal.NB_METERING_METER];
+		static double[] meterValue = new double[BraviBexGlobal.NB_METERING_METER];
 		#endregion Declarations
 
 		// Constructor
@@ -41,7 +41,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 		{
 			// The shared accumulators are cleared once, before the first instance, so the energy
 			// totals carry on from one block to the next.
-			for (int c=0; c<18; c++)
+			for (int c=0; c<BraviBexGlobal.NB_METERING_METER; c++)
 			{
 				lastAcqTime[c] = 0;
 				timeReset[c] = false;
@@ -60,13 +60,13 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				switch (samplingWindow)
 				{
 					case (int) BraviBexGlobal.SamplingWindow.Normal2Cycles:
-						nbrPoints=256;
+						nbrPoints=BraviBexGlobal.NB_PTS_2_CYCLES;
 						break;
 					case (int) BraviBexGlobal.SamplingWindow.Normal8Cycles:
-						nbrPoints=1024;
+						nbrPoints=BraviBexGlobal.NB_PTS_8_CYCLES;
 						break;
 					case (int) BraviBexGlobal.SamplingWindow.WindowExtended:
-						nbrPoints=2048;
+						nbrPoints=BraviBexGlobal.NB_PTS_EXTENDED;
 						break;
 				}
 			}
@@ -453,12 +453,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					// Apparent power of a combined circuit is not the sum of per-phase apparent
 					// powers, so P and Q are summed first and S = sqrt(P² + Q²); e.g. P = 3, Q = 4
 					// gives 5.
-					if (mode == 2)
+					if (mode == (int)BraviBexGlobal.PQSMode.S)
 					{
-						real = myMetering.CalculPQS(0, E1, I1);
-						real += myMetering.CalculPQS(0, E2, I2);
-						imagine = myMetering.CalculPQS(1, E1, I1);
-						imagine += myMetering.CalculPQS(1, E2, I2);
+						real = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+						real += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
+						imagine = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I1);
+						imagine += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I2);
 						val = Math.Sqrt(real*real + imagine*imagine);
 					}
 					else
@@ -468,14 +468,14 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					}
 					break;
 				case 11:
-					if (mode == 2)
+					if (mode == (int)BraviBexGlobal.PQSMode.S)
 					{
-						real = myMetering.CalculPQS(0, E1, I1);
-						real += myMetering.CalculPQS(0, E2, I2);
-						real += myMetering.CalculPQS(0, E3, I3);
-						imagine = myMetering.CalculPQS(1, E1, I1);
-						imagine += myMetering.CalculPQS(1, E2, I2);
-						imagine += myMetering.CalculPQS(1, E3, I3);
+						real = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+						real += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
+						real += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E3, I3);
+						imagine = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I1);
+						imagine += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I2);
+						imagine += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E3, I3);
 						val = Math.Sqrt(real*real + imagine*imagine);
 					}
 					else
@@ -522,48 +522,48 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			switch (function)
 			{
 				case 0:
-					pConsm = myMetering.CalculPQS(0, E1, I1);
+					pConsm = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
 					if (pConsm != 0.0)
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						val = Math.Abs(((pm/pConsm)*100.0));
-						// Units 1 and 3 scale by 745.7, the watts in one horsepower.
-						if ((units == 1) || (units == 3)) val *= 745.7;
+						// SI_PM_HP and IMPERIAL scale by HP_FACT, the watts in one horsepower.
+						if ((units == (int)BraviBexGlobal.UnitsEnum.SI_PM_HP) || (units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL)) val *= BraviBexGlobal.HP_FACT;
 
 					}//if pConsm != 0
 					else 
 						val = 100.0;
 					break;
 				case 1:
-					pConsm = myMetering.CalculPQS(0, E1, I1);
-					pConsm += myMetering.CalculPQS(0, E2, I2);
+					pConsm = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+					pConsm += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
 					pConsm = Math.Abs(pConsm);
 					if (pConsm != 0.0)
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						val = Math.Abs(((pm/pConsm)*100.0));
-						if ((units == 1) || (units == 3)) val *= 745.7;
+						if ((units == (int)BraviBexGlobal.UnitsEnum.SI_PM_HP) || (units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL)) val *= BraviBexGlobal.HP_FACT;
 					}//if pConsm != 0
 					else 
 						val = 100.0;
 					break;
 				case 2:
-					pConsm = myMetering.CalculPQS(0, E1, I1);
-					pConsm += myMetering.CalculPQS(0, E2, I2);
-					pConsm += myMetering.CalculPQS(0, E3, I3);
+					pConsm = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+					pConsm += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
+					pConsm += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E3, I3);
 					pConsm = Math.Abs(pConsm);
 					if (pConsm != 0.0)
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						val = Math.Abs(((pm/pConsm)*100.0));
-						if ((units == 1) || (units == 3)) val *= 745.7;
+						if ((units == (int)BraviBexGlobal.UnitsEnum.SI_PM_HP) || (units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL)) val *= BraviBexGlobal.HP_FACT;
 					}//if pConsm != 0
 					else 
 						val = 100.0;
 					break;
 				case 3:
-					pConsm = myMetering.CalculPQS(0, E1, I1);
-					pOutput = myMetering.CalculPQS(0, E2, I2);
+					pConsm = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+					pOutput = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
 					if (pConsm != 0.0)
 					{
 						val = (pOutput/pConsm)*100.0;
@@ -572,42 +572,42 @@ namespace RaltaLia.GarmeTec.PrivoTia
 						val = 100.0;
 					break;
 				case 4:
-					pConsm = myMetering.CalculPQS(0, E1, I1);
+					pConsm = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
 					if (pConsm != 0.0)
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						// Only pConsm is tested here; a zero pm divides by zero and gives
 						// infinity, which the final clamp then turns into 100.
 						val = Math.Abs(((pConsm/pm)*100.0));
-						if ((units == 1) || (units == 3)) val /= 745.7;
+						if ((units == (int)BraviBexGlobal.UnitsEnum.SI_PM_HP) || (units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL)) val /= BraviBexGlobal.HP_FACT;
 					}//if pConsm != 0
 					else 
 						val = 100.0;
 					break;
 				case 5:
-					pConsm = myMetering.CalculPQS(0, E1, I1);
-					pConsm += myMetering.CalculPQS(0, E2, I2);
+					pConsm = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+					pConsm += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
 					pConsm = Math.Abs(pConsm);
 					if (pConsm != 0.0)
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						val = Math.Abs(((pConsm/pm)*100.0));
-						if ((units == 1) || (units == 3)) val /= 745.7;
+						if ((units == (int)BraviBexGlobal.UnitsEnum.SI_PM_HP) || (units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL)) val /= BraviBexGlobal.HP_FACT;
 
 					}//if pConsm != 0
 					else 
 						val = 100.0;
 					break;
 				case 6:
-					pConsm = myMetering.CalculPQS(0, E1, I1);
-					pConsm += myMetering.CalculPQS(0, E2, I2);
-					pConsm += myMetering.CalculPQS(0, E3, I3);
+					pConsm = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+					pConsm += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
+					pConsm += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E3, I3);
 					pConsm = Math.Abs(pConsm);
 					if (pConsm != 0.0)
 					{
 						pm = myMetering.CalculPm(mode, units, T, N);
 						val = Math.Abs(((pConsm/pm)*100.0));
-						if ((units == 1) || (units == 3)) val /= 745.7;
+						if ((units == (int)BraviBexGlobal.UnitsEnum.SI_PM_HP) || (units == (int)BraviBexGlobal.UnitsEnum.IMPERIAL)) val /= BraviBexGlobal.HP_FACT;
 
 					}//if pConsm != 0
 					else 
@@ -632,28 +632,28 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			switch (function)
 			{
 				case 0:
-					val = myMetering.CalculRXZ(0, mode, E1, I1);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Serial, mode, E1, I1);
 					break;
 				case 1:
-					val = myMetering.CalculRXZ(0, mode, E2, I2);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Serial, mode, E2, I2);
 					break;
 				case 2:
-					val = myMetering.CalculRXZ(0, mode, E3, I3);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Serial, mode, E3, I3);
 					break;
 				case 3:
-					val = myMetering.CalculRXZ(0, mode, E4, I4);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Serial, mode, E4, I4);
 					break;
 				case 4:
-					val = myMetering.CalculRXZ(1, mode, E1, I1);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Parallel, mode, E1, I1);
 					break;
 				case 5:
-					val = myMetering.CalculRXZ(1, mode, E2, I2);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Parallel, mode, E2, I2);
 					break;
 				case 6:
-					val = myMetering.CalculRXZ(1, mode, E3, I3);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Parallel, mode, E3, I3);
 					break;
 				case 7:
-					val = myMetering.CalculRXZ(1, mode, E4, I4);
+					val = myMetering.CalculRXZ((int)BraviBexGlobal.RXZModel.Parallel, mode, E4, I4);
 					break;
 				case 8:
 					val = myMetering.CalculR(E1, I1);
@@ -711,10 +711,10 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					val = myMetering.CalculPowerFactor(mode, E4, I1);
 					break;
 				case 10:
-					real = myMetering.CalculPQS(0, E1, I1);
-					real += myMetering.CalculPQS(0, E2, I2);
-					imagine = myMetering.CalculPQS(1, E1, I1);
-					imagine += myMetering.CalculPQS(1, E2, I2);
+					real = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+					real += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
+					imagine = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I1);
+					imagine += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I2);
 					total = real*real + imagine*imagine;
 					// Real and imagine are squared, so the sum is never negative; the guard only
 					// ensures Sqrt gets a non-negative argument.
@@ -724,12 +724,12 @@ namespace RaltaLia.GarmeTec.PrivoTia
 					val = (total != 0.0) ? ((real)/total) : 0.0;
 					break;
 				case 11:
-					real = myMetering.CalculPQS(0, E1, I1);
-					real += myMetering.CalculPQS(0, E2, I2);
-					real += myMetering.CalculPQS(0, E3, I3);
-					imagine = myMetering.CalculPQS(1, E1, I1);
-					imagine += myMetering.CalculPQS(1, E2, I2);
-					imagine += myMetering.CalculPQS(1, E3, I3);
+					real = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+					real += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
+					real += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.P, E3, I3);
+					imagine = myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I1);
+					imagine += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I2);
+					imagine += myMetering.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E3, I3);
 					total = real*real + imagine*imagine;
 					total = (total < 0.0) ? 0.0 : Math.Sqrt(total);
 					val = (total != 0.0) ? ((real)/total) : 0.0;
@@ -845,70 +845,70 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				switch (function)
 				{
 					case 0:
-						power = myMeter.CalculPQS(0, E1, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
 						val = val + (power * delta);
 						break;
 					case 1:
-						power = myMeter.CalculPQS(0, E2, I2);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
 						val = val + (power * delta);
 						break;
 					case 2:
-						power = myMeter.CalculPQS(0, E3, I3);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E3, I3);
 						val = val + (power * delta);
 						break;
 					case 3:
-						power = myMeter.CalculPQS(0, E4, I4);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E4, I4);
 						val = val + (power * delta);
 						break;
 					case 4:
-						power = myMeter.CalculPQS(0, E1, I2);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I2);
 						val = val + (power * delta);
 						break;
 					case 5:
-						power = myMeter.CalculPQS(0, E1, I3);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I3);
 						val = val + (power * delta);
 						break;
 					case 6:
-						power = myMeter.CalculPQS(0, E1, I4);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I4);
 						val = val + (power * delta);
 						break;
 					case 7:
-						power = myMeter.CalculPQS(0, E2, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I1);
 						val = val + (power * delta);
 						break;
 					case 8:
-						power = myMeter.CalculPQS(0, E3, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E3, I1);
 						val = val + (power * delta);
 						break;
 					case 9:
-						power = myMeter.CalculPQS(0, E4, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E4, I1);
 						val = val + (power * delta);
 						break;
 					case 10:
-						power = myMeter.CalculPQS(0, E1, I1);
-						power += myMeter.CalculPQS(0, E2, I2);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+						power += myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
 						val = val + (power * delta);
 						break;
 					case 11:
-						power = myMeter.CalculPQS(0, E1, I1);
-						power += myMeter.CalculPQS(0, E2, I2);
-						power += myMeter.CalculPQS(0, E3, I3);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E1, I1);
+						power += myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E2, I2);
+						power += myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.P, E3, I3);
 						val = val + (power * delta);
 						break;
 					case 12:
-						power = myMeter.CalculPQS3P(0, E1, I1);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.P, E1, I1);
 						val = val + (power * delta);
 						break;
 					case 13:
-						power = myMeter.CalculPQS3P(0, E2, I2);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.P, E2, I2);
 						val = val + (power * delta);
 						break;
 					case 14:
-						power = myMeter.CalculPQS3P(0, E3, I3);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.P, E3, I3);
 						val = val + (power * delta);
 						break;
 					case 15:
-						power = myMeter.CalculPQS3P(0, E4, I4);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.P, E4, I4);
 						val = val + (power * delta);
 						break;
 				}//end switch
@@ -961,70 +961,70 @@ namespace RaltaLia.GarmeTec.PrivoTia
 				switch (function)
 				{
 					case 0:
-						power = myMeter.CalculPQS(1, E1, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I1);
 						val = val + (power * delta);
 						break;
 					case 1:
-						power = myMeter.CalculPQS(1, E2, I2);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I2);
 						val = val + (power * delta);
 						break;
 					case 2:
-						power = myMeter.CalculPQS(1, E3, I3);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E3, I3);
 						val = val + (power * delta);
 						break;
 					case 3:
-						power = myMeter.CalculPQS(1, E4, I4);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E4, I4);
 						val = val + (power * delta);
 						break;
 					case 4:
-						power = myMeter.CalculPQS(1, E1, I2);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I2);
 						val = val + (power * delta);
 						break;
 					case 5:
-						power = myMeter.CalculPQS(1, E1, I3);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I3);
 						val = val + (power * delta);
 						break;
 					case 6:
-						power = myMeter.CalculPQS(1, E1, I4);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I4);
 						val = val + (power * delta);
 						break;
 					case 7:
-						power = myMeter.CalculPQS(1, E2, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I1);
 						val = val + (power * delta);
 						break;
 					case 8:
-						power = myMeter.CalculPQS(1, E3, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E3, I1);
 						val = val + (power * delta);
 						break;
 					case 9:
-						power = myMeter.CalculPQS(1, E4, I1);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E4, I1);
 						val = val + (power * delta);
 						break;
 					case 10:
-						power = myMeter.CalculPQS(1, E1, I1);
-						power += myMeter.CalculPQS(1, E2, I2);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I1);
+						power += myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I2);
 						val = val + (power * delta);
 						break;
 					case 11:
-						power = myMeter.CalculPQS(1, E1, I1);
-						power += myMeter.CalculPQS(1, E2, I2);
-						power += myMeter.CalculPQS(1, E3, I3);
+						power = myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E1, I1);
+						power += myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E2, I2);
+						power += myMeter.CalculPQS((int)BraviBexGlobal.PQSMode.Q, E3, I3);
 						val = val + (power * delta);
 						break;
 					case 12:
-						power = myMeter.CalculPQS3P(1, E1, I1);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.Q, E1, I1);
 						val = val + (power * delta);
 						break;
 					case 13:
-						power = myMeter.CalculPQS3P(1, E2, I2);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.Q, E2, I2);
 						val = val + (power * delta);
 						break;
 					case 14:
-						power = myMeter.CalculPQS3P(1, E3, I3);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.Q, E3, I3);
 						val = val + (power * delta);
 						break;
 					case 15:
-						power = myMeter.CalculPQS3P(1, E4, I4);
+						power = myMeter.CalculPQS3P((int)BraviBexGlobal.PQSMode.Q, E4, I4);
 						val = val + (power * delta);
 						break;
 				}//end switch
@@ -1053,7 +1053,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
 			double val = 0.0;
 			
 			// The offset of -7 maps function n to input n+7, so function 1 is AI1 (input 8).
-			if (mode == 1)
+			if (mode == (int)BraviBexGlobal.PmMode.C)
 			{
 				int analogOffset = -7;
 				pts = GetAnalogInput(function-analogOffset);
