@@ -99,20 +99,20 @@ namespace RaltaLia.GarmeTec.PrivoTia
             // own case here, or it is counted but never found by CheckFeatureInModule.
             switch (no)
             {
-                    case 0:
-                    case 1:
-                    case 2:
-                    case 3:
-                    case 4:
-                    case 5:
-                    case 6:
-                    case 7:
-                    case 8:
-                    case 9:
-                    case 10:
-                    case 11:
-                    case 12:
-                    case 13:
+                    case (int)BraviBexGlobal.Features.DAI:
+                    case (int)BraviBexGlobal.Features.Chopper:
+                    case (int)BraviBexGlobal.Features.Thyristor:
+                    case (int)BraviBexGlobal.Features.HomeProduction:
+                    case (int)BraviBexGlobal.Features.SeriesCompensation:
+                    case (int)BraviBexGlobal.Features.PWMRectifier:
+                    case (int)BraviBexGlobal.Features.PMSM:
+                    case (int)BraviBexGlobal.Features.HVDC:
+                    case (int)BraviBexGlobal.Features.SVC:
+                    case (int)BraviBexGlobal.Features.SDK:
+                    case (int)BraviBexGlobal.Features.Hydraulic:
+                    case (int)BraviBexGlobal.Features.StatCom:
+                    case (int)BraviBexGlobal.Features.Synchroscope:
+                    case (int)BraviBexGlobal.Features.DFIG:
                         return true;
                 default: return false;
             }
@@ -140,57 +140,57 @@ namespace RaltaLia.GarmeTec.PrivoTia
         /// </summary>
         public bool ChopperActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 1)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.Chopper)) != 0; }
         }
 
         public bool HomeProductionActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 3)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.HomeProduction)) != 0; }
         }
 
         public bool PmsmActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 6)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.PMSM)) != 0; }
         }
 
         public bool PWMRectifierActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 5)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.PWMRectifier)) != 0; }
         }
 
         public bool ThyristorActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 2)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.Thyristor)) != 0; }
         }
 
         public bool SVCActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 8)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.SVC)) != 0; }
         }
 
         public bool HvdcActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 7)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.HVDC)) != 0; }
         }
 
         public bool StatComActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 11)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.StatCom)) != 0; }
         }       
 
         public bool GeneratorCtrlActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 10)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.Hydraulic)) != 0; }
         }
 
         public bool SynchroscopeActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 12)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.Synchroscope)) != 0; }
         }
 
         public bool DfigActive
         {
-            get { return (this.activePackages & (int)Math.Pow(2, 13)) != 0; }
+            get { return (this.activePackages & (int)Math.Pow(2, (int)BraviBexGlobal.Features.DFIG)) != 0; }
         }       
         
 
