@@ -127,11 +127,11 @@ namespace RaltaLia.GarmeTec.PrivoTia
         {
             // The pixel size of the diagram image; only the ratio, about 1.14, is used.
             double imageWidth = 1545d;
-            double imageHeigth = 1355d;
+            double imageHeight = 1355d;
 
             // The condition below says that to fit the screen, the image will be limited by its vertical size
             // (as opposed to being limited by its horizontal size)
-            bool limitedByVerticalSize = (double)(this.Width - MARGIN_RIGHT) / (double)(this.Height - MARGIN_BOTTOM) > imageWidth / imageHeigth;
+            bool limitedByVerticalSize = (double)(this.Width - MARGIN_RIGHT) / (this.Height - MARGIN_BOTTOM) > imageWidth / imageHeight;
 
             // If the image is too small, let's zoom it so that it fits nicely
             if ((limitedByVerticalSize && h2 < this.Height - MARGIN_BOTTOM) || (!limitedByVerticalSize && w2 < this.Width - MARGIN_RIGHT))

@@ -12,7 +12,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
     {
         public LVMeterEmsType(string n,
             int i,
-            LVMeterEmsFunction f): base(n, i, (LVMeterFunction)f)
+            LVMeterEmsFunction f): base(n, i, f)
         {
         }
 
@@ -34,8 +34,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
             LVMeterFunction newFunc = Functions.Clone();
             // The cast throws if Functions.Clone returns a plain LVMeterFunction instead of an
             // LVMeterEmsFunction.
-            LVMeterEmsType cloneType = new LVMeterEmsType(Name, MeterTypeID, ((LVMeterEmsFunction)newFunc));
-            return cloneType;
+            return new LVMeterEmsType(Name, MeterTypeID, (LVMeterEmsFunction)newFunc);
         }
         
         //With specific Unit
@@ -43,8 +42,7 @@ namespace RaltaLia.GarmeTec.PrivoTia
         {
             // Same as Clone() except that the units are passed to the function clone.
             LVMeterFunction newFunc = Functions.Clone(units);
-            LVMeterEmsType cloneType = new LVMeterEmsType(Name, MeterTypeID, ((LVMeterEmsFunction)newFunc));
-            return cloneType;
+            return new LVMeterEmsType(Name, MeterTypeID, (LVMeterEmsFunction)newFunc);
         }
         
         public void RemoveAIFunctions()
